@@ -32,14 +32,14 @@ namespace bac2
         public void GenerateNumber() 
         {
             int m = 0;
-            bool hasRepetitiveDigits = false;
+            bool hasUniqueDigits = false;
             Random r = new Random();
 
             digits[0] = r.Next(1, 10);
 
             m = r.Next(1, 10);
 
-            while (hasRepetitiveDigits == false)
+            while (hasUniqueDigits == false)
             {
                 for (int i = 1; i < nlength; m = r.Next(1, 10))
                 {
@@ -52,11 +52,11 @@ namespace bac2
                 }
                 if (RepetitiveDigitCheck()) 
                 {
-                    hasRepetitiveDigits = false;
+                    hasUniqueDigits = false;
                 }
                 else 
                 {
-                    hasRepetitiveDigits = true;
+                    hasUniqueDigits = true;
                 }
             }
         }
