@@ -184,7 +184,7 @@ namespace bac2
         /// <returns>Number of cows.</returns>
         private int GetCows(string number)
         {
-            int r_cows = 0;
+            int cowCount = 0;
 
             for (int i = 0; i < nlength; i++)
             {
@@ -192,12 +192,12 @@ namespace bac2
                 {
                     if (digits[i].ToString() == number[j].ToString() && i != j)
                     {
-                        r_cows += 1;
+                        cowCount += 1;
                     }
                 }
             }
 
-            return r_cows;
+            return cowCount;
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace bac2
         /// <returns>Number of bulls.</returns>
         private int GetBulls(string number)
         {
-            int r_bulls = 0;
+            int bullCount = 0;
 
             for (int i = 0; i < nlength; i++)
             {
@@ -214,12 +214,12 @@ namespace bac2
                 {
                     if (digits[i].ToString() == number[j].ToString() && i == j)
                     {
-                        r_bulls += 1;
+                        bullCount += 1;
                     }
                 }
             }
 
-            return r_bulls;
+            return bullCount;
         }
 
         /// <summary>
