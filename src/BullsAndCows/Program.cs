@@ -12,7 +12,7 @@ namespace bac2
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new Form1());
+            Application.Run(new MainForm());
         }
     }
 }

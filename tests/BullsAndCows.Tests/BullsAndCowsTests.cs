@@ -69,7 +69,7 @@ namespace BullsAndCows.Tests
         [Fact]
         public void WindowGuessesChangesLanguageAndStartsNewGame()
         {
-            using (var form = new Form1())
+            using (var form = new MainForm())
             {
                 form.Show();
                 var guess = (Button)form.Controls["btnGuess"];

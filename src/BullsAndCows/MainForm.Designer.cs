@@ -1,6 +1,6 @@
 namespace bac2
 {
-    partial class Form1
+    partial class MainForm
     {
         #region Windows Form Designer generated code
 
@@ -55,7 +55,7 @@ namespace bac2
             this.lblStatus.Location = new System.Drawing.Point(12, 234);
             this.lblStatus.Name = "lblStatus";
             // 
-            // Form1
+            // MainForm
             // 
             this.AcceptButton = this.btnGuess;
             this.ClientSize = new System.Drawing.Size(322, 260);
@@ -65,7 +65,7 @@ namespace bac2
             this.Controls.Add(this.cmbLanguage);
             this.Controls.Add(this.lstResults);
             this.Controls.Add(this.lblStatus);
-            this.Name = "Form1";
+            this.Name = "MainForm";
             this.Text = "Bulls and Cows";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -6,11 +6,11 @@ namespace bac2
     /// <summary>
     /// Main window: guesses, results, new game and language.
     /// </summary>
-    public partial class Form1 : Form
+    public partial class MainForm : Form
     {
         private BullsAndCows game = new BullsAndCows(4);
 
-        public Form1()
+        public MainForm()
         {
             InitializeComponent();
             cmbLanguage.SelectedIndex = 0;
